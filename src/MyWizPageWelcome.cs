@@ -21,6 +21,8 @@ namespace LabelMaker
 		/// </summary>
 		public XRWizardRunnerBase runner;
 
+		private bool layoutShifted;
+
 		public MyWizPageWelcome(XRWizardRunnerBase runner) : 
 				base(runner)
 		{
@@ -68,13 +70,17 @@ namespace LabelMaker
 
 
                 // Moving up 12 pixels while growing 12 keeps the bottom edge fixed and gives the
-                // longer text room above.
-                label.Top = label.Top - 12;
+                // longer text room above, once only, as going back shows the page again.
+                if (!layoutShifted)
+                {
+                    label.Top = label.Top - 12;
 
-                label.Height = label.Height + 12;
+                    label.Height = label.Height + 12;
+                    lblTitle.Height = lblTitle.Height - 12;
+                    layoutShifted = true;
+                }
                 label.Text = "This wizard will help you create multiple labels per sheet for Laser and Inkjet printers. There are over 1500 formats supported from popular brands such as AOne, Avery, Herma, Zweckfrom and many other label standards.";
                 lblTitle.Text = "Multi-Label Sheet Wizard";
-                lblTitle.Height = lblTitle.Height - 12;
             }
             catch (Exception ex)
             {

@@ -44,6 +44,7 @@ namespace LabelMaker
                 form.Controls.AddRange(new Control[] { new LabelMaker.MyWizPageWelcome(this), new WizPageLabelType(this), new WizPageLabelOptions(this) });
 
                 DialogResult result = form.ShowDialog();
+                form.Dispose();
                 if ((result == DialogResult.OK))
                 {
                     Wizard.BuildReport();

@@ -71,8 +71,10 @@ namespace LabelMaker.Tests
 			XRDesignPanel panel = Panel();
 			string title = null;
 			bool typeShown = true;
+			Form shown = null;
 			Assert.True(Run(panel, ReportCommand.Wizard, form =>
 			{
+				shown = form;
 				title = form.Text;
 				typeShown = Find<Control>(form, "grpReportType").Visible;
 				Find<Button>(form, "btnNext").PerformClick();
@@ -83,6 +85,7 @@ namespace LabelMaker.Tests
 			}));
 			Assert.Equal("Multi-Label Sheet Wizard", title);
 			Assert.False(typeShown);
+			Assert.True(shown.IsDisposed);
 			DetailBand band = Assert.IsType<DetailBand>(Assert.Single(panel.Report.Bands));
 			Assert.Equal(new[] { 200, 400, 3 }, new[] { band.Height, band.ColumnWidth, band.ColumnCount });
 		}
