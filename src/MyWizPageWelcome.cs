@@ -40,15 +40,15 @@ namespace LabelMaker
 		{
             try
             {
-                Type reportType = typeof(WizPageWelcome);
+                Type pageType = typeof(WizPageWelcome);
                 Type formType = typeof(WizardForm);
                 // The base page keeps these controls in non-public fields, so they are read by
                 // name through reflection.
-                FieldInfo lblDesctriotion = reportType.GetField("lblDescription", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                FieldInfo title = reportType.GetField("titleLabel", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                FieldInfo wmark = reportType.GetField("watermarkPicture", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                FieldInfo lblDescription = pageType.GetField("lblDescription", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                FieldInfo title = pageType.GetField("titleLabel", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                FieldInfo wmark = pageType.GetField("watermarkPicture", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 
-                Label label = lblDesctriotion.GetValue(this) as Label;
+                Label label = lblDescription.GetValue(this) as Label;
                 Label lblTitle = title.GetValue(this) as Label;
                 PictureBox picture = wmark.GetValue(this) as PictureBox;
 
