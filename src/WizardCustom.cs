@@ -18,7 +18,7 @@ namespace LabelMaker
     
     public class WizardCustom : XRWizardRunnerBase
     {
-        public WizardCustom(global::DevExpress.XtraReports.UI.XtraReport xtrareport) : 
+        public WizardCustom(XtraReport xtrareport) : 
                 base(xtrareport)
         {
             try
@@ -35,17 +35,16 @@ namespace LabelMaker
         {
             try
             {
-                this.Report = ((XtraReport)(host.RootComponent));
-                // Used only to supply the designer host that the wizard form needs.
-                NewXtraReportStandardBuilderWizard report = new NewXtraReportStandardBuilderWizard(this.Report);
+                this.Report = (XtraReport)host.RootComponent;
+                // The standard builder is used only to supply the designer host that the wizard
+                // form needs.
+                XtraReportWizardForm form = new XtraReportWizardForm(new NewXtraReportStandardBuilderWizard(this.Report).DesignerHost);
 
-                XtraReportWizardForm form = new XtraReportWizardForm(report.DesignerHost);
-
-                form.Controls.AddRange(new Control[] { new LabelMaker.MyWizPageWelcome(this), new WizPageLabelType(this), new WizPageLabelOptions(this) });
+                form.Controls.AddRange(new Control[] { new MyWizPageWelcome(this), new WizPageLabelType(this), new WizPageLabelOptions(this) });
 
                 DialogResult result = form.ShowDialog();
                 form.Dispose();
-                if ((result == DialogResult.OK))
+                if (result == DialogResult.OK)
                 {
                     Wizard.BuildReport();
                 }
